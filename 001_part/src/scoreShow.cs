@@ -1,0 +1,11 @@
+[System.Serializable]
+public partial class scoreShow : UnityEngine.MonoBehaviour {
+    public scoreShow() {
+    }
+    /// <summary>
+    /// Picks one digit: sco 4725, div 100 gives 25 / 10 = 2. A div under 10 divides by zero.
+    /// </summary>
+    public void Score(int sco) => b = (int)UnityEngine.Mathf.Floor((float)(sco % div / (div / 10)));
+    public void Main() {
+    }
+}
