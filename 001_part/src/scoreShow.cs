@@ -1,5 +1,7 @@
 [System.Serializable]
 public partial class scoreShow : UnityEngine.MonoBehaviour {
+    public int div;
+    public int b;
     public scoreShow() {
     }
     /// <summary>
