@@ -47,10 +47,11 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void KeptLoginLogsIn() {
+	public void KeptLoginLogsInToTheTitleInTitleId() {
 		var keep = new pfLoginWithCustomIDKeep { TitleId = "A1B2" };
 		Send(keep, "Awake");
 		Send(keep, "Start");
+		Assert.Equal("A1B2", PlayFabSettings.TitleId);
 		Assert.True(keep.IsLoggedIn);
 		Assert.NotNull(keep.UserId);
 	}
@@ -75,6 +76,17 @@ public class GameTests {
 
 		var set = Send(new pfGetUserDataSet { pfGetKey1 = new List<string>(), k1 = "coins", k2 = "name", d3 = "old" }, "GetUserData2");
 		Assert.Equal((1, "5", "Ann", "old"), (set.actCon, set.d1, set.d2, set.d3));
+	}
+
+	[Fact]
+	public void SecondGetUserDataGivesNewValues() {
+		Login("dev1");
+		var write = Send(new pfUpdateUserData1 { ke1 = "level", da1 = "3" }, "pfSetUserData1");
+		var get = Send(new pfGetUserData { pfGetKey1 = new List<string> { "level" } }, "GetUserData");
+		write.da1 = "4";
+		Send(write, "pfSetUserData1");
+		Send(get, "GetUserData");
+		Assert.Equal("4", get.getk1);
 	}
 
 	[Fact]

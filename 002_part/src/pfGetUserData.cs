@@ -17,6 +17,7 @@ public class pfGetUserData : MonoBehaviour {
 	public int getCount = 1;
 	
 	void GetUserData () {
+		getCount = 1;
 		var request = new GetUserDataRequest {Keys = pfGetKey1};
 		PlayFabClientAPI.GetUserData(request, Callback, ErrorCallback);
 	}
@@ -24,8 +25,8 @@ public class pfGetUserData : MonoBehaviour {
 	void Callback(GetUserDataResult result) {
 		foreach (var eachData in result.Data) {
 			Debug.Log("    " + eachData.Key + " == " + eachData.Value.Value);
-			// Checked before getCount == 1 so one entry fills only one slot; getCount is never
-			// reset, so a second call fills nothing.
+			// Checked before getCount == 1 so one entry fills only one slot; getCount is reset
+			// at each request.
 			if (getCount == 2) {
 				getk2 = eachData.Value.Value;
 				getCount ++;

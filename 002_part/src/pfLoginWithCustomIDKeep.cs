@@ -15,7 +15,7 @@ public class pfLoginWithCustomIDKeep : MonoBehaviour
 	
 	protected void Awake()
 	{
-		PlayFabSettings.TitleId = "TitleId";
+		PlayFabSettings.TitleId = TitleId;
 	}
 	
 	protected void Start()
@@ -29,8 +29,8 @@ public class pfLoginWithCustomIDKeep : MonoBehaviour
 		if (IsLoggedIn)
 			return;
 		
-		// The TitleId field is not used here; the request takes the literal strings.
-		var request = new LoginWithCustomIDRequest { TitleId = "TitleId", CreateAccount = true, CustomId = "YOUR_CUSTOM_ID" };
+		// The title comes from the TitleId field; the custom ID is a literal string.
+		var request = new LoginWithCustomIDRequest { TitleId = TitleId, CreateAccount = true, CustomId = "YOUR_CUSTOM_ID" };
 		PlayFabClientAPI.LoginWithCustomID(request, OnLoggedIn, OnLoginError);
 	}
 	
