@@ -33,8 +33,9 @@ void Run(string name, IEnumerable<string> fields, string[] message) {
 			else if (f.FieldType == typeof(List<string>)) f.SetValue(c, new List<string>());
 	}
 	foreach (var w in fields) {
-		var f = type.GetField(w[..w.IndexOf('=')]) ?? throw new ArgumentException("No field " + w);
-		f.SetValue(c, ToType(w[(w.IndexOf('=') + 1)..], f.FieldType));
+		var pair = w.Split('=', 2);
+		var f = type.GetField(pair[0]) ?? throw new ArgumentException("No field " + w);
+		f.SetValue(c, ToType(pair[1], f.FieldType));
 	}
 	if (created)
 		foreach (var step in new[] { "Awake", "Start" }) type.GetMethod(step, any)?.Invoke(c, null);
