@@ -1,7 +1,5 @@
 [System.Serializable]
 public class MoreAppsLink : UnityEngine.MonoBehaviour {
-    public MoreAppsLink() {
-    }
     /// <summary>
     /// Opens the store page for more apps, leaving the game for the browser or store.
     /// </summary>

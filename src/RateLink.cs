@@ -1,7 +1,5 @@
 [System.Serializable]
 public class RateLink : UnityEngine.MonoBehaviour {
-    public RateLink() {
-    }
     /// <summary>
     /// Opens the game's store page outside the app so players can rate it.
     /// </summary>
