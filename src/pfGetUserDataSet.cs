@@ -19,12 +19,12 @@ public class pfGetUserDataSet : MonoBehaviour {
 	public string k2;
 	public string k3;
 	public string k4;
-	private string kk;
+	private string key;
 	
 	public int getCount = 1;
 
 	/// <summary>
-	/// Not called by any shown method.
+	/// Nothing in this class calls it.
 	/// </summary>
 	private void setList() {
 		pfGetKey1.Add(k1);
@@ -48,7 +48,7 @@ public class pfGetUserDataSet : MonoBehaviour {
 		var request = new GetUserDataRequest {Keys = pfGetKey1};
 		PlayFabClientAPI.GetUserData(request, Callback, ErrorCallback);
 	}
-		void GetUserData3 () {
+	void GetUserData3 () {
 		pfGetKey1.Add(k1);
 		pfGetKey1.Add(k2);
 		pfGetKey1.Add(k3);
@@ -69,13 +69,13 @@ public class pfGetUserDataSet : MonoBehaviour {
 		// from the reply leaves its d field unchanged.
 		foreach (var eachData in result.Data) {
 			Debug.Log("    " + eachData.Key + " == " + eachData.Value.Value);
-			kk = eachData.Key;
+			key = eachData.Key;
 			// Each test is separate, so if two of k1..k4 are equal, both fields receive the same
 			// value.
-			if (k1==kk) {d1 = eachData.Value.Value;}
-			if (k2==kk) {d2 = eachData.Value.Value;}
-			if (k3==kk) {d3 = eachData.Value.Value;}
-			if (k4==kk) {d4 = eachData.Value.Value;}
+			if (k1==key) {d1 = eachData.Value.Value;}
+			if (k2==key) {d2 = eachData.Value.Value;}
+			if (k3==key) {d3 = eachData.Value.Value;}
+			if (k4==key) {d4 = eachData.Value.Value;}
 		}
 
 		Debug.Log("Get PlayerData Ok");
